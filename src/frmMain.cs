@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace FLACalculator
+{
+    public partial class frmMain : Form
+    {
+
+        public frmMain()
+        {
+            InitializeComponent();
+
+            // The columns of a BF4 log, passed to ImportBf4 as 0, 1, 2.
+            bf4ComboBox.Items.AddRange(Global.logFileType[3].Split(new string[] { ", " }, StringSplitOptions.None));
+            bf4ComboBox.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Picks the log type whose text the file's first line starts with, calls its importer and
+        /// shows Global.RawData in the chart. Returns the importer's message, empty on success.
+        /// </summary>
+        public string OpenDataFile(string fileName)
+        {
+            string firstLine = File.ReadLines(fileName).FirstOrDefault() ?? string.Empty;
+            int type = Global.logFileType.FirstOrDefault(logType => firstLine.StartsWith(logType.Value, StringComparison.Ordinal)).Key;
+            string message;
+
+            switch (type)
+            {
+                case (1): { message = Global.ImportFraps(fileName); break; }
+                case (2): { message = Global.ImportFcat(fileName); break; }
+                case (3): { message = Global.ImportBf4(fileName, bf4ComboBox.SelectedIndex); break; }
+                case (4): { message = Global.ImportStSwD(fileName); break; }
+                case (5): { message = Global.ImportCivBE(fileName); break; }
+                case (6): { message = Global.ImportAotS(fileName); break; }
+                case (7): { message = Global.ImportPresentMon(fileName, processTextBox.Text); break; }
+                default: { return "The format of " + Path.GetFileName(fileName) + " is unknown."; }
+            }
+
+            Series series = chart.Series[0];
+            series.Points.Clear();
+            foreach (LatencyRecord record in Global.RawData)
+            {
+                series.Points.AddXY(record.frame, record.time);
+            }
+            chart.Invalidate();
+
+            return message;
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
+            {
+                fileDialog.InitialDirectory = Global.dataFileFolder;
+
+                if (fileDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Global.dataFileName = Path.GetFileName(fileDialog.FileName);
+                    Global.dataFileFolder = Path.GetDirectoryName(fileDialog.FileName);
+
+                    string message = OpenDataFile(fileDialog.FileName);
+                    if (message != string.Empty)
+                        MessageBox.Show(this, message, Global.APP_NAME);
+                }
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void gpuTextBox_TextChanged(object sender, EventArgs e)
+        {
+            Global.gpuName = gpuTextBox.Text;
+        }
+    }
+}
