@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,6 +18,15 @@ namespace FLACalculator
             // The columns of a BF4 log, passed to ImportBf4 as 0, 1, 2.
             bf4ComboBox.Items.AddRange(Global.logFileType[3].Split(new string[] { ", " }, StringSplitOptions.None));
             bf4ComboBox.SelectedIndex = 0;
+
+            // One item a key of Global.imgFormatList, the one in the settings checked.
+            foreach (KeyValuePair<int, ImageFormat> imgFormat in Global.imgFormatList)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(imgFormat.Value.ToString(), null, imageFormatItem_Click);
+                item.Tag = imgFormat.Key;
+                item.Checked = imgFormat.Key == Global.appSettings.Settings[0].imgFormat;
+                imageFormatToolStripMenuItem.DropDownItems.Add(item);
+            }
         }
 
         /// <summary>
@@ -67,6 +77,27 @@ namespace FLACalculator
                     if (message != string.Empty)
                         MessageBox.Show(this, message, Global.APP_NAME);
                 }
+            }
+        }
+
+        private void saveChartToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Global.SaveChart(chart, "FT");
+        }
+
+        private void saveChartAutoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Global.SaveChartAuto(chart, "FT");
+        }
+
+        private void imageFormatItem_Click(object sender, EventArgs e)
+        {
+            Global.appSettings.Settings[0].imgFormat = (int)((ToolStripMenuItem)sender).Tag;
+            Global.SaveSettings();
+
+            foreach (ToolStripMenuItem item in imageFormatToolStripMenuItem.DropDownItems)
+            {
+                item.Checked = item == sender;
             }
         }
 
