@@ -24,6 +24,8 @@ namespace FLACalculator
             {
                 // A key of Global.imgFormatList; 4 is Png.
                 Columns.Add("imgFormat", typeof(int)).DefaultValue = 4;
+                // When not empty, read instead of Global.urlVersionFile.
+                Columns.Add("urlVersionFile", typeof(string)).DefaultValue = string.Empty;
             }
 
             public SettingsRow this[int index]
@@ -52,6 +54,12 @@ namespace FLACalculator
             {
                 get { return (int)this["imgFormat"]; }
                 set { this["imgFormat"] = value; }
+            }
+
+            public string urlVersionFile
+            {
+                get { return (string)this["urlVersionFile"]; }
+                set { this["urlVersionFile"] = value; }
             }
         }
     }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -60,6 +62,48 @@ namespace FLACalculator
             chart.Invalidate();
 
             return message;
+        }
+
+        /// <summary>
+        /// Reads the version file: line 1 the newest version, line 2 the download address, any
+        /// further lines a message. Returns the notice when that version is newer than this
+        /// program's, and null when it isn't or the file can't be read or parsed.
+        /// </summary>
+        public static async Task<frmNewVersion> CheckNewVersion()
+        {
+            string url = Global.appSettings.Settings[0].urlVersionFile;
+            string[] lines;
+            Version version;
+
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    string versionFile = await client.DownloadStringTaskAsync(url == string.Empty ? Global.urlVersionFile : url);
+                    lines = versionFile.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+
+            if (lines.Length < 2 || !Version.TryParse(lines[0].Trim(), out version) || version <= typeof(frmMain).Assembly.GetName().Version)
+                return null;
+
+            frmNewVersion newVersion = new frmNewVersion();
+            newVersion.versionLabel.Text = "The new version " + version.ToString() + " is available";
+            newVersion.webLinkLabel.Tag = lines[1].Trim();
+            newVersion.messageLabel.Text = string.Join(Environment.NewLine, lines, 2, lines.Length - 2).Trim();
+            return newVersion;
+        }
+
+        private async void frmMain_Shown(object sender, EventArgs e)
+        {
+            using (frmNewVersion newVersion = await CheckNewVersion())
+            {
+                newVersion?.ShowDialog(this);
+            }
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
