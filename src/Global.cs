@@ -340,6 +340,9 @@ namespace FLACalculator
                 return e.Message;
             }
 
+            if (lines.Length == 0)
+                return "The file " + Path.GetFileName(fileName) + " is empty.";
+
             RawData = new List<LatencyRecord>();
 
             string[] line = null;
@@ -450,6 +453,9 @@ namespace FLACalculator
             {
                 return e.Message;
             }
+
+            if (lines.Length == 0)
+                return "The file " + Path.GetFileName(fileName) + " is empty.";
 
             List<string> tmpList = new List<string>(lines);
             tmpList.RemoveAt(lines.Length - 1);

@@ -72,6 +72,15 @@ namespace FLACalculator.Tests
         }
 
         [Fact]
+        public void ImportsReturnAMessageForAnEmptyFile()
+        {
+            string fileName = WriteLog(string.Empty);
+
+            Assert.Contains("empty", Global.ImportCivBE(fileName));
+            Assert.Contains("empty", Global.ImportPresentMon(fileName, "game.exe"));
+        }
+
+        [Fact]
         public void OpenDataFileImportsNothingOfAnUnknownFormat()
         {
             using (frmMain form = new frmMain())
