@@ -17,9 +17,11 @@ namespace FLACalculator
         /// </summary>
         private void webLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process p = new Process();
-            p.StartInfo.FileName = webLinkLabel.Tag.ToString();
-            p.Start();
+            using (Process p = new Process())
+            {
+                p.StartInfo.FileName = webLinkLabel.Tag.ToString();
+                p.Start();
+            }
         }
     }
 }
