@@ -33,11 +33,22 @@ namespace FLACalculator
 
         /// <summary>
         /// Picks the log type whose text the file's first line starts with, calls its importer and
-        /// shows Global.RawData in the chart. Returns the importer's message, empty on success.
+        /// shows Global.RawData in the chart. Returns the importer's message, empty on success, or the
+        /// error when the file can't be read.
         /// </summary>
         public string OpenDataFile(string fileName)
         {
-            string firstLine = File.ReadLines(fileName).FirstOrDefault() ?? string.Empty;
+            string firstLine;
+
+            try
+            {
+                firstLine = File.ReadLines(fileName).FirstOrDefault() ?? string.Empty;
+            }
+            catch (Exception e)
+            {
+                return e.Message;
+            }
+
             int type = Global.logFileType.FirstOrDefault(logType => firstLine.StartsWith(logType.Value, StringComparison.Ordinal)).Key;
             string message;
 

@@ -81,6 +81,15 @@ namespace FLACalculator.Tests
         }
 
         [Fact]
+        public void OpenDataFileReturnsTheMessageOfAFileThatCantBeRead()
+        {
+            using (frmMain form = new frmMain())
+            {
+                Assert.Contains("missing.csv", form.OpenDataFile(Path.Combine(Path.GetTempPath(), "missing.csv")));
+            }
+        }
+
+        [Fact]
         public void OpenDataFileImportsNothingOfAnUnknownFormat()
         {
             using (frmMain form = new frmMain())
