@@ -552,13 +552,13 @@ namespace FLACalculator
         /// </summary>
         public static bool SaveChartAuto(Chart chart, string prefix)
         {
-            string skelet = prefix + "_" + gpuName.Replace(" ", "_");
+            string baseName = prefix + "_" + gpuName.Replace(" ", "_");
             // ImageFormat.ToString gives the format name, so key 4 gives ".png" and key 3 gives
             // ".jpeg".
             string ext = "." + imgFormatList[appSettings.Settings[0].imgFormat].ToString().ToLower();
             try
             {
-                chart.SaveImage(GetUnusedName(skelet, ext), imgFormatList[appSettings.Settings[0].imgFormat]);
+                chart.SaveImage(GetUnusedName(baseName, ext), imgFormatList[appSettings.Settings[0].imgFormat]);
                 return true;
             }
             catch (Exception err)
@@ -572,23 +572,23 @@ namespace FLACalculator
         /// If name.ext exists, name(1).ext, name(2).ext… are tried in turn. With "A.png" and
         /// "A(1).png" present the result is "A(2).png".
         /// </summary>
-        private static string GetUnusedName(string skelet, string format)
+        private static string GetUnusedName(string baseName, string ext)
         {
             // With an empty dataFileFolder the name is relative to the current directory.
-            string fileName = Path.Combine(dataFileFolder, skelet);
-            if (File.Exists(fileName + format))
+            string fileName = Path.Combine(dataFileFolder, baseName);
+            if (File.Exists(fileName + ext))
             {
                 for (int i = 1; i < int.MaxValue; i++)
                 {
-                    if (!File.Exists(fileName + "(" + i.ToString() + ")" + format))
+                    if (!File.Exists(fileName + "(" + i.ToString() + ")" + ext))
                     {
-                        fileName = fileName + "(" + i.ToString() + ")" + format;
+                        fileName = fileName + "(" + i.ToString() + ")" + ext;
                         break;
                     }
                 }
             }
             else
-                fileName = fileName + format;
+                fileName = fileName + ext;
             return fileName;
         }
     }
