@@ -351,8 +351,7 @@ namespace FLACalculator
             double sumTime = 0;
             bool firstLine = true;
 
-            string l1 = lines[0].TrimEnd(',');
-            line = l1.Split(',');
+            line = lines[0].TrimEnd(',').Split(',');
 
             foreach (string l in line)
             {
